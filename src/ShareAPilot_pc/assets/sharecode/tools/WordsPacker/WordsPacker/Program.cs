@@ -1,0 +1,113 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Text;
+
+namespace WordsPacker
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            string s = "", s1;
+            List<string> list;
+            list = System.IO.File.ReadLines("easy_tell.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("easy_draw.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("easy_show.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("medium_tell.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("medium_draw.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("medium_show.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("hard_tell.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("hard_draw.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            s += "#";
+            list = System.IO.File.ReadLines("hard_show.txt").ToList();
+            s1 = list.Last();
+            foreach (var line in list)
+            {
+                if (line == s1)
+                    s += line;
+                else
+                    s += line + ",";
+            }
+            var file = File.Open("words.txt", FileMode.Create);
+            using (var writer = new StreamWriter(file, Encoding.UTF8))
+            {
+                writer.Write(s);
+                writer.Flush();
+                writer.Close();
+            }
+        }
+    }
+}
