@@ -9,93 +9,93 @@ namespace WordsPacker
     {
         static void Main(string[] args)
         {
-            string s = "", s1;
+            string s = "", lastWord;
             List<string> list;
             list = System.IO.File.ReadLines("easy_tell.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("easy_draw.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("easy_show.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("medium_tell.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("medium_draw.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("medium_show.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("hard_tell.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("hard_draw.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
             }
             s += "#";
             list = System.IO.File.ReadLines("hard_show.txt").ToList();
-            s1 = list.Last();
+            lastWord = list.Last();
             foreach (var line in list)
             {
-                if (line == s1)
+                if (line == lastWord)
                     s += line;
                 else
                     s += line + ",";
